@@ -1,0 +1,70 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace uFDI.Infrastructure
+{
+    /// <summary>
+    /// A node that was passed to a uFDI method was somehow invalid.
+    /// </summary>
+    [Serializable]
+    public class FdiInvalidNodeException : FdiException
+    {
+        #region Public Constructors
+
+        /// <summary>
+        /// Create a new instance of the <see cref="FdiInvalidNodeException"/> class.
+        /// </summary>
+        public FdiInvalidNodeException()
+        {
+        }
+
+        /// <summary>
+        /// Create a new instance of the <see cref="FdiInvalidNodeException"/> class with the
+        /// specified message.
+        /// </summary>
+        /// <param name="message">
+        /// The message that will be displayed when the exception is thrown.
+        /// </param>
+        public FdiInvalidNodeException(string message)
+            : base(message)
+        {
+        }
+
+        /// <summary>
+        /// Create a new instance of the <see cref="FdiInvalidNodeException"/> class with the
+        /// specified inner exception.
+        /// </summary>
+        /// <param name="message">
+        /// The message that will be displayed when the exception is thrown.
+        /// </param>
+        /// <param name="innerException">
+        /// The original exception that occurred.  This exception will also contain
+        /// additional info if the original exception was an ECF exception.
+        /// </param>
+        public FdiInvalidNodeException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+
+        #endregion
+
+        #region Protected Constructors
+
+        /// <summary>
+        /// Deserialize the exception into a new instance of the <see cref="FdiInvalidNodeException"/>
+        /// class.
+        /// </summary>
+        /// <param name="info">
+        /// The serialization info.
+        /// </param>
+        /// <param name="context">
+        /// The streaming context.
+        /// </param>
+        protected FdiInvalidNodeException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+
+        #endregion
+    }
+}

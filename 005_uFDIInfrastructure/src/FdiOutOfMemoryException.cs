@@ -1,0 +1,68 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace uFDI.Infrastructure
+{
+    /// <summary>
+    /// The requested operation failed because there is no more system memory available.
+    /// </summary>
+    [Serializable]
+    public class FdiOutOfMemoryException : FdiException
+    {
+        #region Public Constructors
+
+        /// <summary>
+        /// Create a new instance of the <see cref="FdiOutOfMemoryException"/> class.
+        /// </summary>
+        public FdiOutOfMemoryException()
+        {
+        }
+
+        /// <summary>
+        /// Create a new instance of the <see cref="FdiOutOfMemoryException"/> class with the specified message.
+        /// </summary>
+        /// <param name="message">
+        /// The message that will be displayed when the exception is thrown.
+        /// </param>
+        public FdiOutOfMemoryException(string message)
+            : base(message)
+        {
+        }
+
+        /// <summary>
+        /// Create a new instance of the <see cref="FdiOutOfMemoryException"/> class with the specified inner
+        /// exception.
+        /// </summary>
+        /// <param name="message">
+        /// The message that will be displayed when the exception is thrown.
+        /// </param>
+        /// <param name="innerException">
+        /// The original exception that occurred.  This exception will also contain
+        /// additional info if the original exception was an ECF exception.
+        /// </param>
+        public FdiOutOfMemoryException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+
+        #endregion
+
+        #region Protected Constructors
+
+        /// <summary>
+        /// Deserialize the exception into a new instance of the <see cref="FdiOutOfMemoryException"/> class.
+        /// </summary>
+        /// <param name="info">
+        /// The serialization info.
+        /// </param>
+        /// <param name="context">
+        /// The streaming context.
+        /// </param>
+        protected FdiOutOfMemoryException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace uFDI.Infrastructure
+{
+    /// <summary>
+    /// The device has reached the maximum of supported data change subscriptions.
+    /// </summary>
+    [Serializable]
+    public class FdiTooManySubscriptionsException : FdiException
+    {
+        #region Public Constructors
+
+        /// <summary>
+        /// Create a new instance of the <see cref="FdiTooManySubscriptionsException"/> class.
+        /// </summary>
+        public FdiTooManySubscriptionsException()
+        {
+        }
+
+        /// <summary>
+        /// Create a new instance of the <see cref="FdiTooManySubscriptionsException"/> class
+        /// with the specified message.
+        /// </summary>
+        /// <param name="message">
+        /// The message that will be displayed when the exception is thrown.
+        /// </param>
+        public FdiTooManySubscriptionsException(string message)
+            : base(message)
+        {
+        }
+
+        /// <summary>
+        /// Create a new instance of the <see cref="FdiTooManySubscriptionsException"/> class
+        /// with the specified inner exception.
+        /// </summary>
+        /// <param name="message">
+        /// The message that will be displayed when the exception is thrown.
+        /// </param>
+        /// <param name="innerException">
+        /// The original exception that occurred.  This exception will also contain
+        /// additional info if the original exception was an ECF exception.
+        /// </param>
+        public FdiTooManySubscriptionsException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+
+        #endregion
+
+        #region Protected Constructors
+
+        /// <summary>
+        /// Deserialize the exception into a new instance of the <see cref="FdiTooManySubscriptionsException"/>
+        /// class.
+        /// </summary>
+        /// <param name="info">
+        /// The serialization info.
+        /// </param>
+        /// <param name="context">
+        /// The streaming context.
+        /// </param>
+        protected FdiTooManySubscriptionsException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+
+        #endregion
+    }
+}

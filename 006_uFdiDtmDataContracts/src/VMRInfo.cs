@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters;
+using uFDI.Infrastructure.Enums;
 
 using uFdiDtm.DataContracts.Catalog;
 
@@ -158,9 +159,8 @@ namespace uFdiDtm.DataContracts
                         }
                     }
                 }
-               // This assignment returns 0 whatever the revision loop found, so any vendor and
-               // model match under a non-Standard license is reported as equal.
-               return deviceCompareResult = 0;
+               // Returns what the revision loop found: 0 only when a pair of revisions matched.
+               return deviceCompareResult;
             }
 
            return deviceCompareResult;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using uFDI.Infrastructure.Enums;
 
 namespace uFdiDtm.DataContracts.PackageInstanceManagement
 {

@@ -1,0 +1,57 @@
+namespace uFdiDtm.DataContracts.Catalog
+{
+    /// <summary>
+    /// The device classification of an FDI package.
+    /// </summary>
+    public enum ClassificationId
+    {
+        Accelerometer,
+        AccelerometerAngular,
+        AccelerometerDynamic,
+        AccelerometerStatic,
+        ActuatorGeneral,
+        ValveActuator,
+        Communications,
+        ControllerAnalogue,
+        ControllerDigital,
+        DensimeterDigital,
+        DensimeterOscillating,
+        Calibrator,
+        FunctionGenerator,
+        Indicator,
+        Simulator,
+        ToolCommunicationConverter,
+        ToolConcentrator,
+        LevelGauge,
+        CapacitanceLevelSensor,
+        DifferentialPressureLevelSensor,
+        RadarLevelSensor,
+        ReedChainLevelGauge,
+        UltrasonicLevelSensor,
+        VibratingForklevelSensor,
+        ULtrasoundDistance,
+        FlowMeterClamp,
+        Multivariable,
+        Radar,
+        TemperatureSensor,
+        VibrationMonitoring,
+        Safety,
+        CommunicationsHandheldServer,
+        CommunicationsRepeater,
+        ShockDetector,
+        GasDetector,
+        GasChromatograph,
+        GasAnalyzer,
+        Maintenance,
+        Overspeed,
+        Recorder,
+        Tally,
+        FactoryAutomation,
+        ProcessWeighing,
+        Sensor,
+        SensorAbsolutePressure,
+        SensorAbsTempPressure,
+        LevelSwitch,
+        Logic
+    }
+}

@@ -23,10 +23,8 @@ namespace Fdi.DeviceModelServices.Managed
     /// <summary>Gets the string representation of this EditContext</summary>
     public override string ToString()
     {
-      // The online/offline label comes from the low bit of the id, not from the stored type: odd
-      // ids print as online, even ids as offline. The roots fit this, with id 1 online and id 2
-      // offline.
-      return (_id & 1) == 0 ? $"EditContext({_id} offline)" : $"EditContext({_id} online)";
+      // The online/offline label comes from the stored type.
+      return _editContextType == EditContextType.Offline ? $"EditContext({_id} offline)" : $"EditContext({_id} online)";
     }
 
     /// <summary>Gets the hash code of this EditContext</summary>

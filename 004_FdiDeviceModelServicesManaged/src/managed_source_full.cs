@@ -1,4 +1,5 @@
 using System;
+using uFDI.Infrastructure.DeviceAccess;
 using System.Collections;
 
 using System.Collections.Generic;

@@ -91,7 +91,7 @@ namespace Fdi.DeviceModelServices.Managed.Communication
         {	
             // Retrieve mandatory parameters...
             string transactionId    = CommunicationParameter<string>.Get(genericTransaction.GetParameter(TransactionBase.ParamKeyTransactionId), TransactionBase.ParamKeyTransactionId);
-		    // The operation value read here is compared against "READ" below.
+		    // The operation value read here is compared against "GETOD" below.
 		    string operation        = CommunicationParameter<string>.Get(genericTransaction.GetParameter(ParamKeyOperation), ParamKeyOperation);
             // INDEX must be a boxed uint.
             uint   index            = CommunicationParameter<uint>.Get  (genericTransaction.GetParameter(ParamKeyIndex), ParamKeyIndex);
@@ -99,17 +99,16 @@ namespace Fdi.DeviceModelServices.Managed.Communication
             byte[] readData         = CommunicationParameter<byte[]>.Get(genericTransaction.GetParameter(ParamKeyReadData), ParamKeyReadData);
 
             // Retrieve optional parameters...
-            CommunicationError errorInfo = CommunicationParameter<CommunicationError>.Get(genericTransaction.GetParameter(TransactionResponse.ParamKeyErrorInfo), TransactionResponse.ParamKeyErrorInfo, false);
+            CommunicationError errorInfo = CommunicationParameter<CommunicationError>.Get(genericTransaction.GetParameter(TransactionResponse.ParamKeyErrorInfo), TransactionResponse.ParamKeyErrorInfo, true);
 
 			// Validate...
-			if (operation != "READ")
+			if (operation != "GETOD")
 			{
-				// Only an incoming transaction whose operation is "READ" gets past this check.
-				throw new ArgumentException(String.Format("Communication parameter '{0}' has invalid value '{1}' (expected '{2}')", ParamKeyOperation, operation, "READ"));
+				// Only an incoming transaction whose operation is "GETOD" gets past this check.
+				throw new ArgumentException(String.Format("Communication parameter '{0}' has invalid value '{1}' (expected '{2}')", ParamKeyOperation, operation, "GETOD"));
 			}
 
-			// The object built here stores "GETOD" as its operation, whatever operation value the
-			// source transaction held.
+			// The object built here stores "GETOD" as its operation, the value checked above.
 			return new FFGetODResponse(transactionId, index, readData, errorInfo);
 		}
 

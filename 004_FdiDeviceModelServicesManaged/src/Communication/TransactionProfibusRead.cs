@@ -121,7 +121,7 @@ namespace Fdi.DeviceModelServices.Managed.Communication
 			int    serviceError     = CommunicationParameter<int>.Get   (genericTransaction.GetParameter(ParamKeyServiceError), ParamKeyServiceError);
 
             // Retrieve optional parameters...
-            CommunicationError errorInfo = CommunicationParameter<CommunicationError>.Get(genericTransaction.GetParameter(TransactionResponse.ParamKeyErrorInfo), TransactionResponse.ParamKeyErrorInfo, false);
+            CommunicationError errorInfo = CommunicationParameter<CommunicationError>.Get(genericTransaction.GetParameter(TransactionResponse.ParamKeyErrorInfo), TransactionResponse.ParamKeyErrorInfo, true);
 
 			// Validate...
 			if (operation != "READ")

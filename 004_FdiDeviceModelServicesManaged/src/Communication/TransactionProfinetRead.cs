@@ -47,7 +47,7 @@ namespace Fdi.DeviceModelServices.Managed.Communication
 		/// <param name="subSlot">Profinet register sub-slot</param>
 		/// <param name="index">Profinet register index</param>
 		/// <param name="api">Profinet register API</param>
-		public ProfinetReadRequest(string transactionId, uint slot, uint subSlot, uint index, uint api) : base(transactionId, CommunicationProtocol.PROFIBUS)
+		public ProfinetReadRequest(string transactionId, uint slot, uint subSlot, uint index, uint api) : base(transactionId, CommunicationProtocol.PROFINET)
         {
             // The operation is fixed to "READ" by this type.
             SetParameter(ParamKeyOperation, "READ");
@@ -149,7 +149,7 @@ namespace Fdi.DeviceModelServices.Managed.Communication
 			int    serviceError     = CommunicationParameter<int>.Get   (genericTransaction.GetParameter(ParamKeyServiceError), ParamKeyServiceError);
 
             // Retrieve optional parameters...
-            CommunicationError errorInfo = CommunicationParameter<CommunicationError>.Get(genericTransaction.GetParameter(TransactionResponse.ParamKeyErrorInfo), TransactionResponse.ParamKeyErrorInfo, false);
+            CommunicationError errorInfo = CommunicationParameter<CommunicationError>.Get(genericTransaction.GetParameter(TransactionResponse.ParamKeyErrorInfo), TransactionResponse.ParamKeyErrorInfo, true);
 
 			// Validate...
 			if (operation != "READ")
@@ -175,7 +175,7 @@ namespace Fdi.DeviceModelServices.Managed.Communication
 		/// <param name="serviceError">profinet service error</param>
 		/// <param name="errorInfo">Error info (constructed, opid, msg, etc.)</param>
 		public ProfinetReadResponse(string transactionId, uint slot, uint subSlot, uint index, uint api, byte[] replyData, byte[] responseCodes, int serviceError, CommunicationError errorInfo)
-            : base(transactionId, CommunicationProtocol.PROFIBUS, errorInfo)
+            : base(transactionId, CommunicationProtocol.PROFINET, errorInfo)
         {
             // The operation is always "READ" for this type.
             SetParameter(ParamKeyOperation,         "READ");

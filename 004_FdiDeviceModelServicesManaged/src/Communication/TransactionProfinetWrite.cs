@@ -47,7 +47,7 @@ namespace Fdi.DeviceModelServices.Managed.Communication
 		/// <param name="index">Profinet register index</param>
 		/// <param name="api">Profinet register API</param>
 		/// <param name="requestData">profinet data to write</param>
-		public ProfinetWriteRequest(string transactionId, uint slot, uint subSlot, uint index, uint api, byte[] requestData) : base(transactionId, CommunicationProtocol.PROFIBUS)
+		public ProfinetWriteRequest(string transactionId, uint slot, uint subSlot, uint index, uint api, byte[] requestData) : base(transactionId, CommunicationProtocol.PROFINET)
         {
             // The operation is fixed to "WRITE" by this type.
             SetParameter(ParamKeyOperation,     "WRITE");
@@ -160,7 +160,7 @@ namespace Fdi.DeviceModelServices.Managed.Communication
 			int    serviceError     = CommunicationParameter<int>.Get   (genericTransaction.GetParameter(ParamKeyServiceError), ParamKeyServiceError);
 
             // Retrieve optional parameters...
-            CommunicationError errorInfo = CommunicationParameter<CommunicationError>.Get(genericTransaction.GetParameter(TransactionResponse.ParamKeyErrorInfo), TransactionResponse.ParamKeyErrorInfo, false);
+            CommunicationError errorInfo = CommunicationParameter<CommunicationError>.Get(genericTransaction.GetParameter(TransactionResponse.ParamKeyErrorInfo), TransactionResponse.ParamKeyErrorInfo, true);
 
             // Validate...
             if (operation != "WRITE")
@@ -186,7 +186,7 @@ namespace Fdi.DeviceModelServices.Managed.Communication
 		/// <param name="serviceError">profinet service error</param>
 		/// <param name="errorInfo">Error info (constructed, opid, msg, etc.)</param>
 		public ProfinetWriteResponse(string transactionId, uint slot, uint subSlot, uint index, uint api, byte[] responseCodes, int serviceError, CommunicationError errorInfo)
-            : base(transactionId, CommunicationProtocol.PROFIBUS, errorInfo)
+            : base(transactionId, CommunicationProtocol.PROFINET, errorInfo)
         {
             // The operation is always "WRITE" for this type.
             SetParameter(ParamKeyOperation,         "WRITE");

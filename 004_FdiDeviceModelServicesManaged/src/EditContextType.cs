@@ -1,0 +1,11 @@
+namespace Fdi.DeviceModelServices.Managed
+{
+    /// <summary>
+    /// The kind of an edit context: the device itself or the stored data set.
+    /// </summary>
+    public enum EditContextType
+    {
+        Online,
+        Offline
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the native C++ FDI device model services engine (not rebuilt here): only what
+// the managed layer reads.
+namespace Fdi.DeviceModelServices.Datatypes.External
+{
+    /// <summary>
+    /// Stand-in for the engine's edit context.
+    /// </summary>
+    public struct EditContext
+    {
+        public uint Id;
+
+        public bool IsOnline;
+    }
+}

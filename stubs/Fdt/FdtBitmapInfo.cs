@@ -1,0 +1,20 @@
+// Stand-in for the FDT 2.0 frame interface library (part of the frame application, not rebuilt
+// here): only what the DTM calls.
+namespace Fdt
+{
+    /// <summary>
+    /// A bitmap of a device type: its file and what it shows.
+    /// </summary>
+    public class FdtBitmapInfo
+    {
+        public FdtBitmapInfo(string id, PredefinedSemanticInfo semanticInfo)
+        {
+            Id = id;
+            SemanticInfo = semanticInfo;
+        }
+
+        public string Id { get; }
+
+        public PredefinedSemanticInfo SemanticInfo { get; set; }
+    }
+}

@@ -122,7 +122,7 @@ namespace FENTALIX.Bo.Jobs
 						}
 
 						// A single non-success result marks the whole parameter Bad.
-						if (writeResult.Find(w => w.ResultCode != WriteResultCode.Success) != null)
+						if (writeResult.Find(w => w.ResultCode != StatusCode.Good) != null)
 						{
 							result.Add(new ResponseInfo()
 							{
@@ -261,9 +261,8 @@ namespace FENTALIX.Bo.Jobs
 					{
 
 						string strVal = value.ToString();
-						// The output array is as long as the hex text, not the parsed number, so
-						// "0A1B" gives 4 bytes.
-						byte[] binData = new byte[strVal.Length];
+						// Each two hex digits encode one byte, so "0A1B" gives 2 bytes.
+						byte[] binData = new byte[(strVal.Length + 1) / 2];
 						long number;
 						// Only text that fits in a signed 64-bit hex number parses, so at most 16
 						// digits are accepted.
@@ -271,12 +270,10 @@ namespace FENTALIX.Bo.Jobs
 							return result;
 						byte[] bytes = BitConverter.GetBytes(number);
 						// Reversing the little-endian bytes puts the most significant byte first.
-						// For "0A1B" that gives 00 00 00 00 00 00 0A 1B, and the first four bytes,
-						// all zero, are the ones copied.
+						// For "0A1B" that gives 00 00 00 00 00 00 0A 1B, and the last two bytes,
+						// 0A 1B, are the ones copied.
 						Array.Reverse(bytes);
-						// Copy throws when the text is longer than 8 characters, since only 8
-						// source bytes exist. That exception is not caught inside Execute.
-						Array.Copy(bytes, 0, binData, 0, binData.Length);
+						Array.Copy(bytes, bytes.Length - binData.Length, binData, 0, binData.Length);
 						return new BinaryValue(binData);
 
 					}

@@ -123,7 +123,7 @@ namespace FENTALIX.Bo.Jobs
 
 						// The parameter is reported Bad if any single write result is not a
 						// success.
-						if (writeResult.Find(w => w.ResultCode != WriteResultCode.Success) != null)
+						if (writeResult.Find(w => w.ResultCode != StatusCode.Good) != null)
 						{
 							result.Add(new ResponseInfo()
 							{
@@ -263,19 +263,17 @@ namespace FENTALIX.Bo.Jobs
 					{
 
 						string strVal = value.ToString();
-						// The array size follows the character count of the hex text, not the
-						// number of bytes it encodes.
-						byte[] binData = new byte[strVal.Length];
+						// The array size follows the number of bytes the hex text encodes, two
+						// digits a byte.
+						byte[] binData = new byte[(strVal.Length + 1) / 2];
 						long number;
 						if (!Int64.TryParse(strVal, System.Globalization.NumberStyles.HexNumber, null, out number))
 							return result;
 						byte[] bytes = BitConverter.GetBytes(number);
-						// The bytes are made big-endian so that the copy starts at the most
-						// significant byte.
+						// The bytes are made big-endian so that the copy takes the low-order bytes
+						// from the end.
 						Array.Reverse(bytes);
-						// Text longer than 8 characters makes this copy throw, because the source
-						// holds only 8 bytes.
-						Array.Copy(bytes, 0, binData, 0, binData.Length);
+						Array.Copy(bytes, bytes.Length - binData.Length, binData, 0, binData.Length);
 						return new BinaryValue(binData);
 
 					}

@@ -79,9 +79,8 @@ namespace FENTALIX.Ui
                     _UiDmsHandler = new UiDmsHandler(_GuiComponent, _Log);
                 }
 
-                // Root menus are appended to lists that are never cleared, so each call adds the
-                // matching entry points again. A second load of the same menu hands the host
-                // duplicate entries.
+                // The root menu lists are filled anew for each load, so the host gets only the
+                // entry points of the menu asked for.
                 AddDeviceRootMenuList(_PackageInfo.InstanceInfo.EntryPoints,menu);
 
                 // The offline list is chosen only when the menu equals the Offline group name.
@@ -134,6 +133,8 @@ namespace FENTALIX.Ui
             _Log.Info("UIDeviceModel (+) AddDeviceRootMenuList");
             try
             {
+                _OnlineRootMenus.Clear();
+                _OfflineRootMenus.Clear();
                 if (rootMenulist == null)
                 {
                     _Log.Error("AddDeviceRootMenuList - return");

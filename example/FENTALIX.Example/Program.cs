@@ -26,7 +26,7 @@ namespace FENTALIX.Example
     /// </summary>
     public static class Program
     {
-        private const string Usage = "usage: FENTALIX.Example.exe dtm [<image file>] | write online|offline <DataId>=<value> ...";
+        private const string Usage = "usage: FENTALIX.Example.exe dtm [<image file>] | write online|offline <DataId>=<value> ... | ui <menu>";
 
         private const string InstanceId = "FENTALIX-instance-1";
 
@@ -42,6 +42,7 @@ namespace FENTALIX.Example
             new ParameterInformation { Id = 5, Name = "AlarmEnabled", DataType = DataType.BooleanDataType }
         };
 
+        [STAThread]
         public static int Main(string[] args)
         {
             try
@@ -52,6 +53,8 @@ namespace FENTALIX.Example
                         return RegisterDtm(args.Skip(1).FirstOrDefault());
                     case "write" when args.Length > 2 && (args[1] == "online" || args[1] == "offline"):
                         return Write(args[1] == "online", args.Skip(2));
+                    case "ui" when args.Length == 2:
+                        return UiCommand.IsWpfAvailable() ? UiCommand.Show(FindConfiguration(), args[1]) : UiCommand.NotAvailable();
                     default:
                         Console.WriteLine(Usage);
                         return 2;
@@ -70,9 +73,8 @@ namespace FENTALIX.Example
         /// </summary>
         private static int RegisterDtm(string imageFile)
         {
-            Assembly assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FENTALIX.Configuration.dll"));
-            Type configurationType = assembly.GetTypes().Single(t => t.GetCustomAttribute<DtmConfigurationAttribute>() != null);
-            var configuration = (DtmConfigurationBase)Activator.CreateInstance(configurationType);
+            var configuration = FindConfiguration();
+            Type configurationType = configuration.GetType();
 
             Console.WriteLine("DTM: {0} ({1})", configurationType.GetCustomAttribute<DtmConfigurationAttribute>().DtmName, configurationType.FullName);
             var identity = configuration.DtmIdentity;
@@ -105,6 +107,17 @@ namespace FENTALIX.Example
                     Console.WriteLine("GetIcon({0}): {1}x{2}", imageFile, icon.Width, icon.Height);
             }
             return 0;
+        }
+
+        /// <summary>
+        /// Finds the configuration class in FENTALIX.Configuration.dll by its [DtmConfiguration]
+        /// attribute and creates it.
+        /// </summary>
+        private static DtmConfigurationBase FindConfiguration()
+        {
+            Assembly assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FENTALIX.Configuration.dll"));
+            Type configurationType = assembly.GetTypes().Single(t => t.GetCustomAttribute<DtmConfigurationAttribute>() != null);
+            return (DtmConfigurationBase)Activator.CreateInstance(configurationType);
         }
 
         /// <summary>

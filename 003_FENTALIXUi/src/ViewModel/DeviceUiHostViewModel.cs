@@ -17,6 +17,7 @@ using System.IO;
 using Fdt.Dtm.CommonComponent.Contract.UserInterface;
 using System.Threading;
 using System.Windows.Threading;
+using uFDI.Infrastructure.Enums;
 using uDTM.Common;
 using Fdt.Interfaces;
 

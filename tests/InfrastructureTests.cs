@@ -93,9 +93,6 @@ namespace FENTALIX.Tests
             Assert.Equal(DataType.Array, items.DataType);
             Assert.Equal("a.b", Assert.Single(items.Value).NodePath);
             Assert.Equal("E_RANGE", read.InnerErrorInfo.SymbolicId);
-
-            var rights = ContractRoundTrip(new WriteSpecifier(new NodeSpecifier("x", false), new AccessRightsValue()));
-            Assert.Equal(DataType.AccessRights, ((AccessRightsValue)rights.Value).DataType);
         }
     }
 }

@@ -11,15 +11,6 @@ namespace Fdt.Dtm.Hart
             DeviceIdentValue<int?> softwareRevision, DeviceIdentValue<int?> hardwareRevision, DeviceIdentValue<int?> commandRevision, DeviceIdentValue<int?> deviceFlags,
             DeviceIdentValue<int?> transmitterSpecificCommandRevision, DeviceIdentValue<int?> configurationChangeCounter)
         {
-            ProtocolId = protocolId;
-            ManufacturerId = manufacturerId;
-            DeviceTypeId = deviceTypeId;
         }
-
-        public string ProtocolId { get; }
-
-        public DeviceIdentValue<int?> ManufacturerId { get; }
-
-        public DeviceIdentValue<int?> DeviceTypeId { get; }
     }
 }

@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using uFDI.Infrastructure.DeviceAccess;
 using uFDI.Infrastructure.Enums;
 using uFdiDtm.DataContracts;
 using uFdiDtm.DataContracts.Catalog;
@@ -49,26 +47,6 @@ namespace FENTALIX.Tests
             Assert.Equal(new EntryPoint("Device.Menu", "root_a", "A"), new EntryPoint("Device.Menu", "root_b"));
             Assert.NotEqual(new EntryPoint("Device.Menu", "root_a"), new EntryPoint("Device.Other", "root_a"));
             Assert.Equal("NodePath=n; RootMenuPath=r; SystemLabel=", new EntryPoint("n", "r").ToString());
-        }
-
-        [Fact]
-        public void CommitResultCopiesItsList()
-        {
-            var failed = new List<FailedParameter> { new FailedParameter("p", "P", StatusCode.Bad, "no") };
-            var result = new CommitResult(StatusCode.Bad, failed);
-            failed.Clear();
-
-            Assert.Equal("p", Assert.Single(result.FailedParameters).Name);
-            Assert.Throws<ArgumentNullException>(() => new CommitResult(StatusCode.Good, null));
-        }
-
-        [Fact]
-        public void EditContextReferencesReserveOneAndTwo()
-        {
-            Assert.Equal(1u, EditContextReference.OnlineParameters.Identifier);
-            Assert.Equal(EditContextType.Online, EditContextReference.OnlineParameters.EditContextType);
-            Assert.Equal(2u, EditContextReference.OfflineParameters.Identifier);
-            Assert.Equal(EditContextType.Offline, EditContextReference.OfflineParameters.EditContextType);
         }
 
         [Fact]

@@ -63,6 +63,7 @@ namespace FENTALIX.Tests
             Assert.False(getOd.HasError());
             var ffWrite = FFWriteResponse.Cast(new GenericRequest(new FFWriteResponse("F2", 5, 2, 0, null).GetParameters()));
             Assert.True(ffWrite.IsSubIndexValid());
+            Assert.False(FFWriteResponse.Cast(With(new FFWriteResponse("F3", 5, 0, null), "SUB_INDEX", null)).IsSubIndexValid());
 
             Assert.False(ProfibusReadResponse.Cast(new ProfibusReadResponse("P1", 1, 2, new byte[0], new byte[0], 0, null)).HasError());
             Assert.False(ProfibusWriteResponse.Cast(new ProfibusWriteResponse("P2", 1, 2, new byte[0], 0, null)).HasError());

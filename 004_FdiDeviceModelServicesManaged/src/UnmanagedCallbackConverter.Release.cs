@@ -10,7 +10,7 @@ namespace Fdi.DeviceModelServices.Managed
     private unsafe void ReleaseCallback()
     {
       // A second Dispose must not release the engine's delegator again.
-      if (_released || _callbackDelegator == null)
+      if (_released)
         return;
       UnmanagedCallbackDelegatorBase.Release(_callbackDelegator);
       _released = true;

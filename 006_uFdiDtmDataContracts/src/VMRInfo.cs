@@ -159,7 +159,8 @@ namespace uFdiDtm.DataContracts
                         }
                     }
                 }
-               // Returns what the revision loop found: 0 only when a pair of revisions matched.
+               // Returns the revision loop's last result, or the vendor and model result when a
+               // side has no revisions or the revisions were not checked.
                return deviceCompareResult;
             }
 

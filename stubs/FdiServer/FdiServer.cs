@@ -2,7 +2,6 @@
 // its device instances and answers the writes the DTM sends through IFdiService.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading;
 
 using uDTM.Common.JobManager;

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 using Fdt.Dtm.CommonComponent.Contract.UserInterface;
@@ -17,7 +16,7 @@ namespace FENTALIX.Ui.View
     /// The device screen: the identification header, the menu name and the root menus of the
     /// device, shown through a <see cref="DeviceUiHostViewModel"/>.
     /// </summary>
-    public partial class DeviceUiHost : System.Windows.Controls.UserControl, IDeviceUIView, IDisposable
+    public partial class DeviceUiHost : System.Windows.Controls.UserControl, IDeviceUIView
     {
         #region Private Member Variables
 
@@ -61,20 +60,6 @@ namespace FENTALIX.Ui.View
         public bool PrepareToRelease()
         {
             return true;
-        }
-
-        #endregion
-
-        #region Dispose
-
-        public void Dispose()
-        {
-            if (_ViewModel != null)
-            {
-                _ViewModel.Dispose();
-                _ViewModel = null;
-            }
-            _OnClose = null;
         }
 
         #endregion

@@ -22,8 +22,8 @@ namespace Fdi.DeviceModelServices.Managed.Communication
             // Unboxing needs the exact type, so INDEX must have been stored as uint. A boxed int
             // or byte under this key fails when it is read here or through GetIndex.
             uint index = CommunicationParameter<uint>.Get(genericTransaction.GetParameter(ParamKeyIndex), ParamKeyIndex);
-            // The trailing false makes SUB_INDEX optional here, unlike the mandatory keys above.
-            uint subIndex = CommunicationParameter<uint>.Get(genericTransaction.GetParameter(ParamKeySubIndex), ParamKeySubIndex, false);
+            // The trailing true makes SUB_INDEX optional here, unlike the mandatory keys above.
+            uint subIndex = CommunicationParameter<uint>.Get(genericTransaction.GetParameter(ParamKeySubIndex), ParamKeySubIndex, true);
             // ServiceError must be stored as a boxed int, because GetServiceError unboxes it with
             // an int cast.
             int serviceError = CommunicationParameter<int>.Get(genericTransaction.GetParameter(ParamKeyServiceError), ParamKeyServiceError);

@@ -31,10 +31,7 @@ namespace uDTM.Common
         {
             GlobalContext.Properties["LogFolder"] = folder;
             var repository = LogManager.GetRepository(Assembly.GetExecutingAssembly());
-            if (File.Exists(configPath))
-            {
-                XmlConfigurator.Configure(repository, new FileInfo(configPath));
-            }
+            XmlConfigurator.Configure(repository, new FileInfo(configPath));
             _Log = LogManager.GetLogger(repository.Name, name);
         }
 

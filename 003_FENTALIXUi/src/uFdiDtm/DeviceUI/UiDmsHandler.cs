@@ -15,7 +15,6 @@ namespace uFdiDtm.DeviceUI
     {
         #region Fields
 
-        private IUserInterfaceFunctionComponent _GuiComponent;
         private ILogger _Log;
 
         #endregion
@@ -24,7 +23,6 @@ namespace uFdiDtm.DeviceUI
 
         public UiDmsHandler(IUserInterfaceFunctionComponent guiComponent, ILogger log)
         {
-            _GuiComponent = guiComponent;
             _Log = log;
         }
 
@@ -40,7 +38,6 @@ namespace uFdiDtm.DeviceUI
 
         public void Dispose()
         {
-            _GuiComponent = null;
             _Log = null;
         }
 

@@ -264,8 +264,7 @@ namespace FENTALIX.Bo.Jobs
 						// Each two hex digits encode one byte, so "0A1B" gives 2 bytes.
 						byte[] binData = new byte[(strVal.Length + 1) / 2];
 						long number;
-						// Only text that fits in a signed 64-bit hex number parses, so at most 16
-						// digits are accepted.
+						// Only text whose value fits in a signed 64-bit hex number parses.
 						if (!Int64.TryParse(strVal, NumberStyles.HexNumber, null, out number))
 							return result;
 						byte[] bytes = BitConverter.GetBytes(number);
@@ -273,7 +272,10 @@ namespace FENTALIX.Bo.Jobs
 						// For "0A1B" that gives 00 00 00 00 00 00 0A 1B, and the last two bytes,
 						// 0A 1B, are the ones copied.
 						Array.Reverse(bytes);
-						Array.Copy(bytes, bytes.Length - binData.Length, binData, 0, binData.Length);
+						// Leading zeros may make the text longer than the 8 bytes parsed: only the
+						// low-order bytes that exist are copied, into the end of the array.
+						int count = Math.Min(bytes.Length, binData.Length);
+						Array.Copy(bytes, bytes.Length - count, binData, binData.Length - count, count);
 						return new BinaryValue(binData);
 
 					}

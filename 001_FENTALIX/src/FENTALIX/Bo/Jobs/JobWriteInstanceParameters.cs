@@ -273,7 +273,10 @@ namespace FENTALIX.Bo.Jobs
 						// The bytes are made big-endian so that the copy takes the low-order bytes
 						// from the end.
 						Array.Reverse(bytes);
-						Array.Copy(bytes, bytes.Length - binData.Length, binData, 0, binData.Length);
+						// Leading zeros may make the text longer than the 8 bytes parsed: only the
+						// low-order bytes that exist are copied, into the end of the array.
+						int count = Math.Min(bytes.Length, binData.Length);
+						Array.Copy(bytes, bytes.Length - count, binData, binData.Length - count, count);
 						return new BinaryValue(binData);
 
 					}

@@ -17,7 +17,7 @@ namespace uDTM2.Base.DeviceDtm
         bool UnloadDeviceUI();
 
         /// <summary>
-        /// Disables (true) or enables (false) the device screen.
+        /// Sets the device screen's enable state to value: true enables it, false disables it.
         /// </summary>
         bool DisableUserInterface(bool value);
     }

@@ -23,11 +23,8 @@ namespace uFdiDtm.DeviceUI.ViewModel
         protected PackageInfo _PackageInfo;
         protected string _PackagePath;
         protected IUiDmsHandler _UiDmsHandler;
-        protected Dispatcher _Dispatcher;
-        protected ILogger _Log;
         private readonly List<EntryPoint> _RootMenuList;
         private bool _IsNotObserverMode = true;
-        private int _Lcid;
 
         #endregion
 
@@ -37,9 +34,7 @@ namespace uFdiDtm.DeviceUI.ViewModel
         {
             _UiDmsHandler = uiDmsHandler;
             _PackageInfo = packageInfo;
-            _Dispatcher = dispatcher;
             _RootMenuList = rootMenuList ?? new List<EntryPoint>();
-            _Log = log;
             RootMenus = new ObservableCollection<EntryPoint>();
         }
 
@@ -61,25 +56,15 @@ namespace uFdiDtm.DeviceUI.ViewModel
             set { _IsNotObserverMode = value; OnPropertyChanged("IsNotObserverMode"); }
         }
 
-        /// <summary>
-        /// Gets the language the screen shows its texts in.
-        /// </summary>
-        public int Lcid
-        {
-            get { return _Lcid; }
-            private set { _Lcid = value; OnPropertyChanged("Lcid"); }
-        }
-
         #endregion
 
         #region Methods
 
         /// <summary>
-        /// Fills the root menus of the screen in the given language.
+        /// Fills the root menus of the screen.
         /// </summary>
         public void Initialize(int lcid)
         {
-            Lcid = lcid;
             RootMenus.Clear();
             foreach (EntryPoint entryPoint in _RootMenuList)
             {

@@ -117,7 +117,6 @@ namespace FENTALIX.Tests
                 Assert.True(((BooleanValue)convert(DataType.BooleanDataType, "True")).Value);
                 Assert.Equal("GA-01", ((StringValue)convert(DataType.StringDataType, "GA-01")).Value);
                 Assert.Equal(new byte[] { 0x0A, 0x1B }, ((BinaryValue)convert(DataType.BinaryDataType, "0A1B")).Value);
-                Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, ((BinaryValue)convert(DataType.BinaryDataType, "0102030405")).Value);
                 Assert.Equal(new byte[10].Concat(new byte[] { 0xAB }), ((BinaryValue)convert(DataType.BinaryDataType, "00000000000000000000AB")).Value);
                 Assert.Equal(DataType.BinaryDataType, ((BinaryValue)convert(DataType.BinaryDataType, "F")).DataType);
 

@@ -75,8 +75,8 @@ namespace FENTALIX.Tests
             Assert.Equal(DataAccessError.ErrorOccurred, responses[1].ErrorInfo.Error);
             Assert.Equal(12.5, Held(EditContextReference.OnlineParameters, "Concentration"));
             Assert.Equal(10, Held(EditContextReference.OnlineParameters, "AlarmDelay"));
-            // The unknown data id takes no progress step: three of four requests counted.
-            Assert.Equal(new[] { 25, 50, 75 }, _Progress);
+            // The unknown data id takes its progress step too.
+            Assert.Equal(new[] { 25, 50, 75, 100 }, _Progress);
         }
 
         [Fact]
@@ -92,10 +92,14 @@ namespace FENTALIX.Tests
         }
 
         [Fact]
-        public void RefusedWritesAddNoResponse()
+        public void RefusedWritesAreAnsweredBad()
         {
-            Assert.Empty(Write(true, "unknown-instance", "1=1"));
-            Assert.Equal(new[] { 100 }, _Progress);
+            foreach (bool online in new[] { true, false })
+            {
+                var response = Assert.Single(Write(online, "unknown-instance", "1=1"));
+                Assert.Equal(QualityIndicator.Bad, response.Quality.Indicator);
+            }
+            Assert.Equal(new[] { 100, 100 }, _Progress);
         }
 
         [Fact]

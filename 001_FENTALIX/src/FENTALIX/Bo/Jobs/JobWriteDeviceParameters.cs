@@ -66,7 +66,7 @@ namespace FENTALIX.Bo.Jobs
 			// define a counter how many parameters were already written
 			int counter = 0;
 			// number of parameters which should be written
-			int totalParamsCount = _WriteRequest.Count;
+			int totalParamsCount = _WriteRequest.FindAll(r => r != null).Count;
 
 			foreach (WriteRequest request in _WriteRequest)
 			{
@@ -89,7 +89,9 @@ namespace FENTALIX.Bo.Jobs
 							ErrorInfo = new DataAccessErrorInfo(DataAccessError.ErrorOccurred)
 						});
 						// A request that names no known parameter gets a NotFound response and is
-						// skipped without counting toward progress.
+						// skipped, but still counts toward progress.
+						counter++;
+						_ProgressCallback(new ProgressInfo((Int16)(((float)counter / (float)totalParamsCount) * 100)));
 						continue;
 					}
 
@@ -143,15 +145,21 @@ namespace FENTALIX.Bo.Jobs
 					}
 					catch (Exception e)
 					{
-						// A failed write adds no response, so the result list can hold fewer
-						// entries than there were requests.
+						// A failed write is answered Bad, so every request keeps its response.
 						_Log.Exception("JobWriteDeviceParameters::Execute:Failed to write the parameter, exception occured", e);
+						result.Add(new ResponseInfo()
+						{
+							DataId = id,
+							TimeStamp = timestamp,
+							Quality = new QualityInfo(QualityIndicator.Bad),
+							ErrorInfo = new DataAccessErrorInfo(DataAccessError.ErrorOccurred)
+						});
 						// Don't return, go on with other parameters...
 					}
 					finally
 					{
-						// Null requests skip this block, so with null entries progress ends below
-						// 100. For example, 2 of 4 done gives (2/4)*100 = 50.
+						// Null requests are left out of the total. For example, 2 of 4 done gives
+						// (2/4)*100 = 50.
 						counter++;
 
 						// Prepare the progress object (it will be passed to the ProgressCallback delegate)

@@ -65,7 +65,7 @@ namespace FENTALIX.Bo.Jobs
 			// define a counter how many parameters were already written
 			int counter = 0;
 			// number of parameters which should be written
-			int totalParamsCount = _WriteRequest.Count;
+			int totalParamsCount = _WriteRequest.FindAll(r => r != null).Count;
 
 			foreach (WriteRequest request in _WriteRequest)
 			{
@@ -87,8 +87,10 @@ namespace FENTALIX.Bo.Jobs
 							Quality = new QualityInfo(QualityIndicator.NotFound),
 							ErrorInfo = new DataAccessErrorInfo(DataAccessError.ErrorOccurred)
 						});
-						// Unknown parameters get a NotFound response and do not advance the
+						// Unknown parameters get a NotFound response and still advance the
 						// progress counter.
+						counter++;
+						_ProgressCallback(new ProgressInfo((Int16)(((float)counter / (float)totalParamsCount) * 100)));
 						continue;
 					}
 
@@ -145,14 +147,21 @@ namespace FENTALIX.Bo.Jobs
 					}
 					catch (Exception e)
 					{
-						// An exception adds no response entry, so the caller can receive fewer
-						// responses than requests.
+						// An exception is answered Bad, so the caller receives a response for
+						// every request.
 						_Log.Exception("JobWriteInstanceParameters::Execute:Failed to write the parameter, exception occured", e);
+						result.Add(new ResponseInfo()
+						{
+							DataId = id,
+							TimeStamp = timestamp,
+							Quality = new QualityInfo(QualityIndicator.Bad),
+							ErrorInfo = new DataAccessErrorInfo(DataAccessError.ErrorOccurred)
+						});
 						// Don't return, go on with other parameters...
 					}
 					finally
 					{
-						// Progress is counted against the total that includes null requests. For
+						// Progress is counted against the total of non-null requests. For
 						// example, 3 of 4 written gives 75.
 						counter++;
 

@@ -144,9 +144,8 @@ namespace FENTALIX.Ui
                 List<EntryPoint> _rootMenulist = rootMenulist.ToList<EntryPoint>();
                 foreach (EntryPoint ep in _rootMenulist)
                 {
-                    // Null entries are skipped here. The Where filters below still read
-                    // RootMenuPath on every item, so a null entry or null path raises an exception
-                    // that the catch block logs, leaving the lists partly filled.
+                    // Null entries are skipped here and in the Where filters below; a null path
+                    // raises an exception that the catch block logs, leaving the lists partly filled.
                     if (ep == null) continue;
                     // Maintenance mode keeps only the maintenance root menu and puts it in the
                     // online list, because LoadDeviceUI passes the offline list only for the
@@ -171,10 +170,10 @@ namespace FENTALIX.Ui
                             // variables, diagnostic or device root menu exists, so the same
                             // content is not offered twice. The check scans the full input list,
                             // not only the entries already kept.
-                            IEnumerable<EntryPoint> duplicateEntryPoints = rootMenulist.Where(item => item.RootMenuPath.Equals("/process_variables_root_menu")
+                            IEnumerable<EntryPoint> duplicateEntryPoints = rootMenulist.Where(item => item != null && (item.RootMenuPath.Equals("/process_variables_root_menu")
                             || item.RootMenuPath.Equals("/diagnostic_root_menu")
                             || item.RootMenuPath.Equals("/device_root_menu")
-                            );
+                            ));
                             if (duplicateEntryPoints != null && duplicateEntryPoints.Count() > 0)
                             {
                                 continue;
@@ -185,7 +184,7 @@ namespace FENTALIX.Ui
                         {
                             // The legacy offline root menu is dropped whenever a dedicated offline
                             // root menu is also present, so at most one offline root is shown.
-                            IEnumerable<EntryPoint> duplicateEntryPoints = rootMenulist.Where(item => item.RootMenuPath.Equals("/offline_root_menu"));
+                            IEnumerable<EntryPoint> duplicateEntryPoints = rootMenulist.Where(item => item != null && item.RootMenuPath.Equals("/offline_root_menu"));
                             if (duplicateEntryPoints != null && duplicateEntryPoints.Count() > 0)
                             {
                                 continue;
@@ -205,7 +204,7 @@ namespace FENTALIX.Ui
             }
             catch (Exception ex)
             {
-                _Log.Exception("UIDeviceModel :: AddDeviceRootMenuList: Exception Occured {e.Message}", ex);
+                _Log.Exception($"UIDeviceModel :: AddDeviceRootMenuList: Exception Occured {ex.Message}", ex);
                 _Log.Error(ex.Message);
             }
             _Log.Info("UIDeviceModel (-) AddDeviceRootMenuList");
@@ -268,9 +267,6 @@ namespace FENTALIX.Ui
             bool IsdisableInterface = false;
             try
             {
-                // This is set before the dispatch, so it stays true even if BeginInvoke later
-                // throws. It stays false only when no host exists yet and the exception is logged.
-                IsdisableInterface = true;
                 // The enable state is queued on the host's dispatcher because the caller may not
                 // be on the UI thread. The return value only means the call was queued, not that
                 // it was applied.
@@ -278,6 +274,9 @@ namespace FENTALIX.Ui
                 {
                     _DeviceUiHost.IsEnabled = value;
                 }));
+                // This is set after the dispatch, so it stays false when no host exists yet and
+                // the exception is logged.
+                IsdisableInterface = true;
             }
             catch (Exception ex)
             {

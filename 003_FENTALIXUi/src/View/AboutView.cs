@@ -54,6 +54,7 @@ namespace FENTALIX.Ui.View
         private CloseEventDelegate _OnClose;
         private string _PackagePath = string.Empty;
         private string _InvokeId = string.Empty;
+        private bool _Initialized;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="AboutView" /> class.
@@ -135,12 +136,13 @@ namespace FENTALIX.Ui.View
                 // named elements it creates.
                 InitializeComponent();
                 OnLoadDeviceDetail(packageInfo);
+                _Initialized = true;
             }
             catch (Exception e)
             {
                 // Any failure in the block lands here, not only theme loading, and every step
-                // after the failing one is skipped.
-                _Log.Exception("AboutView::Error in loading Theme File: {ex.Message} ", e);
+                // after the failing one is skipped; Initialize then returns false.
+                _Log.Exception($"AboutView::Error in loading Theme File: {e.Message} ", e);
             }
         }
         /// <summary>
@@ -275,11 +277,11 @@ namespace FENTALIX.Ui.View
         }
 
         /// <summary>
-        /// There is nothing to set up, so this always reports success.
+        /// Reports whether the constructor loaded the view completely.
         /// </summary>
         public bool Initialize()
         {
-            return true;
+            return _Initialized;
 
         }
         /// <summary>

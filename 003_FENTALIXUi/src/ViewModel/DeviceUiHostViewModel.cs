@@ -221,22 +221,26 @@ namespace FENTALIX.Ui.ViewModel
             // straight after it with no separator.
             _PackagePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), String.Format("ZENTARIA LLC\\DGS ZENTARIA 200 HART DTM\\Package\\"));
 
-            // The icon files live under the package path followed by the catalog item's PackageId
-            // and a Resources folder. The device icon is set only when Device.ico exists, so a
-            // missing file leaves the header's default icon in place.
-            if (File.Exists(string.Format(@"{0}{1}\Resources\Device.ico", _PackagePath, packageInfo.CatalogItem.PackageId)))
+            // Without a catalog item there is no package id, so the header keeps its default icons.
+            if (packageInfo != null && packageInfo.CatalogItem != null)
             {
-                IdentificationHeader.DeviceIcon = string.Format(@"{0}{1}\Resources\Device.ico", _PackagePath, packageInfo.CatalogItem.PackageId);
-            }
-            // A PNG manufacturer logo is used first, and the JPG is tried only when no PNG exists.
-            // If neither file is there, ManufactureIcon stays unset.
-            if (File.Exists(string.Format(@"{0}{1}\Resources\Manufacturer.png", _PackagePath, packageInfo.CatalogItem.PackageId)))
-            {
-                IdentificationHeader.ManufactureIcon = string.Format(@"{0}{1}\Resources\Manufacturer.png", _PackagePath, packageInfo.CatalogItem.PackageId);
-            }
-            else if (File.Exists(string.Format(@"{0}{1}\Resources\Manufacturer.jpg", _PackagePath, packageInfo.CatalogItem.PackageId)))
-            {
-                IdentificationHeader.ManufactureIcon = string.Format(@"{0}{1}\Resources\Manufacturer.jpg", _PackagePath, packageInfo.CatalogItem.PackageId);
+                // The icon files live under the package path followed by the catalog item's PackageId
+                // and a Resources folder. The device icon is set only when Device.ico exists, so a
+                // missing file leaves the header's default icon in place.
+                if (File.Exists(string.Format(@"{0}{1}\Resources\Device.ico", _PackagePath, packageInfo.CatalogItem.PackageId)))
+                {
+                    IdentificationHeader.DeviceIcon = string.Format(@"{0}{1}\Resources\Device.ico", _PackagePath, packageInfo.CatalogItem.PackageId);
+                }
+                // A PNG manufacturer logo is used first, and the JPG is tried only when no PNG exists.
+                // If neither file is there, ManufactureIcon stays unset.
+                if (File.Exists(string.Format(@"{0}{1}\Resources\Manufacturer.png", _PackagePath, packageInfo.CatalogItem.PackageId)))
+                {
+                    IdentificationHeader.ManufactureIcon = string.Format(@"{0}{1}\Resources\Manufacturer.png", _PackagePath, packageInfo.CatalogItem.PackageId);
+                }
+                else if (File.Exists(string.Format(@"{0}{1}\Resources\Manufacturer.jpg", _PackagePath, packageInfo.CatalogItem.PackageId)))
+                {
+                    IdentificationHeader.ManufactureIcon = string.Format(@"{0}{1}\Resources\Manufacturer.jpg", _PackagePath, packageInfo.CatalogItem.PackageId);
+                }
             }
 
             #endregion

@@ -40,6 +40,11 @@ namespace FENTALIX.Tests
             return new GenericRequest(parameters);
         }
 
+        private static GenericResponse Reply(TransactionBase transaction)
+        {
+            return new GenericResponse(transaction.GetParameters().ToDictionary(p => p.Key, p => p.Value));
+        }
+
         private static GenericRequest Without(TransactionBase transaction, string key)
         {
             return new GenericRequest(transaction.GetParameters().Where(p => p.Key != key));
@@ -58,12 +63,13 @@ namespace FENTALIX.Tests
             Assert.Equal(CommunicationErrors.Timeout, reply.GetErrorInfo().GetError());
             Assert.Equal(7, reply.GetServiceError());
 
-            var getOd = FFGetODResponse.Cast(new GenericRequest(new FFGetODResponse("F1", 5, new byte[] { 9 }, null).GetParameters()));
+            var getOd = FFGetODResponse.Cast(Reply(new FFGetODResponse("F1", 5, new byte[] { 9 }, null)));
             Assert.Equal("GETOD", getOd.GetOperation());
             Assert.False(getOd.HasError());
-            var ffWrite = FFWriteResponse.Cast(new GenericRequest(new FFWriteResponse("F2", 5, 2, 0, null).GetParameters()));
+            var ffWrite = FFWriteResponse.Cast(Reply(new FFWriteResponse("F2", 5, 2, 0, null)));
             Assert.True(ffWrite.IsSubIndexValid());
-            Assert.False(FFWriteResponse.Cast(With(new FFWriteResponse("F3", 5, 0, null), "SUB_INDEX", null)).IsSubIndexValid());
+            Assert.False(FFWriteResponse.Cast(Reply(With(new FFWriteResponse("F3", 5, 0, null), "SUB_INDEX", null))).IsSubIndexValid());
+            Assert.Equal(new byte[] { 7 }, FFReadResponse.Cast(Reply(new FFReadResponse("F4", 5, 1, new byte[] { 7 }, 0, null))).GetReadData());
 
             Assert.False(ProfibusReadResponse.Cast(new ProfibusReadResponse("P1", 1, 2, new byte[0], new byte[0], 0, null)).HasError());
             Assert.False(ProfibusWriteResponse.Cast(new ProfibusWriteResponse("P2", 1, 2, new byte[0], 0, null)).HasError());
@@ -89,7 +95,7 @@ namespace FENTALIX.Tests
             Assert.Throws<ArgumentException>(() => FFReadRequest.Cast(With(read, "INDEX", null)));
             Assert.Throws<ArgumentException>(() => FFReadRequest.Cast(With(read, "INDEX", 5)));
             Assert.Throws<ArgumentException>(() => FFReadRequest.Cast(With(read, "OPERATION", "WRITE")));
-            Assert.Throws<ArgumentException>(() => FFGetODResponse.Cast(With(new FFGetODResponse("F1", 5, new byte[0], null), "OPERATION", "READ")));
+            Assert.Throws<ArgumentException>(() => FFGetODResponse.Cast(Reply(With(new FFGetODResponse("F1", 5, new byte[0], null), "OPERATION", "READ"))));
             Assert.Null(new GenericResponse(new Dictionary<string, object> { ["TransactionId"] = "T", ["CommunicationProtocol"] = CommunicationProtocol.HART }).GetErrorInfo());
         }
 

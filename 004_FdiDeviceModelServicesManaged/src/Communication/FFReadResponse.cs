@@ -9,10 +9,10 @@ namespace Fdi.DeviceModelServices.Managed.Communication
     /// <summary>
     /// Casts the given communication transaction to a FF communication transaction.
     /// </summary>
-    public static FFReadResponse Cast(TransactionRequest genericTransaction)
+    public static FFReadResponse Cast(TransactionResponse genericTransaction)
     {
-      // This takes a TransactionRequest, yet it reads read-data, service error and error info
-      // keys.
+      // This takes a TransactionResponse, which carries the read-data, service error and error
+      // info keys.
       string transactionId = CommunicationParameter<string>.Get(genericTransaction.GetParameter(TransactionBase.ParamKeyTransactionId), TransactionBase.ParamKeyTransactionId);
       string operation = CommunicationParameter<string>.Get(genericTransaction.GetParameter(ParamKeyOperation), ParamKeyOperation);
       uint index = CommunicationParameter<uint>.Get(genericTransaction.GetParameter(ParamKeyIndex), ParamKeyIndex);

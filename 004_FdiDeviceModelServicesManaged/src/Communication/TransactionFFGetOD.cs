@@ -87,7 +87,7 @@ namespace Fdi.DeviceModelServices.Managed.Communication
 		/// </summary>
 		/// <param name="genericTransaction">source to cast</param>
 		/// <returns>instantiate and return specialized object</returns>
-		new public static FFGetODResponse Cast(TransactionRequest genericTransaction)
+		new public static FFGetODResponse Cast(TransactionResponse genericTransaction)
         {	
             // Retrieve mandatory parameters...
             string transactionId    = CommunicationParameter<string>.Get(genericTransaction.GetParameter(TransactionBase.ParamKeyTransactionId), TransactionBase.ParamKeyTransactionId);

@@ -5,6 +5,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using uFDI.Infrastructure;
 using uFDI.Infrastructure.Datatypes;
 using uFDI.Infrastructure.DeviceAccess;
+using uFDI.Infrastructure.Frame.ImportExport;
 using Xunit;
 
 namespace FENTALIX.Tests
@@ -93,6 +94,10 @@ namespace FENTALIX.Tests
             Assert.Equal(DataType.Array, items.DataType);
             Assert.Equal("a.b", Assert.Single(items.Value).NodePath);
             Assert.Equal("E_RANGE", read.InnerErrorInfo.SymbolicId);
+
+            var import = new ArrayValue<InitImportResponse>(new[] { new InitImportResponse { FullyQualifiedFileName = "gas.dat" } });
+            var imports = ContractRoundTrip(new ReadResult(import, StatusCode.Good, DateTime.MinValue, DateTime.MinValue, null));
+            Assert.Equal("gas.dat", Assert.Single(Assert.IsType<ArrayValue<InitImportResponse>>(imports.Value).Value).FullyQualifiedFileName);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace uFDI.Infrastructure.Frame.ImportExport
     /// </summary>
     [Serializable]
     [DataContract]
-    public sealed class InitImportResponse : uFdiDataType<InitExportResponse>
+    public sealed class InitImportResponse : uFdiDataType<InitImportResponse>
     {
         /// <summary>
         /// The fully qualified file name in Unicode to import data from the client. The client initializes this value and displays it by default in the "File name" edit control of the common Open dialog box.
@@ -17,8 +17,6 @@ namespace uFDI.Infrastructure.Frame.ImportExport
         [DataMember(IsRequired = true)]
         public string FullyQualifiedFileName
         {
-            // The base type is parameterized with InitExportResponse, not InitImportResponse, so
-            // inherited members typed by that parameter refer to the export reply.
             get;
             set;
         }

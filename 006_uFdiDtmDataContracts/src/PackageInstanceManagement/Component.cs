@@ -24,6 +24,7 @@ namespace uFdiDtm.DataContracts.PackageInstanceManagement
         /// Property that says if the component with:
         /// IsDefault = true should be used for application start or not.
         /// </summary>
+        [DataMember]
         public bool IsDefault { get; set; }
 
         /// <summary>

@@ -65,12 +65,17 @@ namespace uFdiDtm.DataContracts.PackageInstanceManagement
         /// </returns>
         public override bool Equals(object obj)
         {
-            // The direct cast throws InvalidCastException for a non-EntryPoint argument, and a
-            // null argument causes NullReferenceException on the next line.
-            EntryPoint entryPoint = (EntryPoint)obj;
-            // GetHashCode is not overridden, so equal entry points may hash differently and
-            // hash-based collections will not treat them as duplicates.
-            return this.NodePath == entryPoint.NodePath;
+            // A null or non-EntryPoint argument is not equal.
+            EntryPoint entryPoint = obj as EntryPoint;
+            return entryPoint != null && this.NodePath == entryPoint.NodePath;
+        }
+
+        /// <summary>
+        /// Returns a hash code from the node path, the only member Equals compares.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return NodePath == null ? 0 : NodePath.GetHashCode();
         }
 
         /// <summary>

@@ -39,15 +39,15 @@ namespace FENTALIX.Bo.Jobs
 
 		#region Constructor
 
-		public JobWriteInstanceParameters(IJobManager jobManager, List<ParameterInformation> exportItemMap, FdtList<WriteRequest> request,
-		ProgressCallback progress, string instanceId, IFdiService _FdiService, ILogger logger)
+		public JobWriteInstanceParameters(IJobManager jobManager, List<ParameterInformation> parameterMap, FdtList<WriteRequest> request,
+		ProgressCallback progress, string instanceId, IFdiService fdiService, ILogger logger)
 			: base(jobManager)
 		{
-			this._FdiService = _FdiService;
+			this._FdiService = fdiService;
 
 			_Log = logger;
 			_WriteRequest = request;
-			_ParameterMap = exportItemMap;
+			_ParameterMap = parameterMap;
 			_ProgressCallback = progress;
 
 			_InstanceId = instanceId;

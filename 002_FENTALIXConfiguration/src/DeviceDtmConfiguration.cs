@@ -36,27 +36,27 @@ namespace FENTALIX.Configuration
         /// <summary>
         /// The device type GUID
         /// </summary>
-        private const string DEVICE_TYPE_ID582860101 = "{f6ce82f4-b511-4c5d-bdcc-2f1a87dc358d}";
+        private const string DEVICE_TYPE_ID = "{f6ce82f4-b511-4c5d-bdcc-2f1a87dc358d}";
 
         /// <summary>
         /// The device type name
         /// </summary>
-        private const string DEVICE_TYPE_NAME582860101 = "SELDAVEX ZENTARIA 200 HART DTM";
+        private const string DEVICE_TYPE_NAME = "SELDAVEX ZENTARIA 200 HART DTM";
 
         /// <summary>
         /// The device type dataset format GUID
         /// </summary>
-        private const string DEVICE_TYPE_DATASET_FORMAT_ID582860101 = "{c0bd9f13-b1cc-416d-86c2-cb782441eac1}";
+        private const string DEVICE_TYPE_DATASET_FORMAT_ID = "{c0bd9f13-b1cc-416d-86c2-cb782441eac1}";
 
         /// <summary>
         /// The device type description
         /// </summary>
-        private const string DEVICE_TYPE_DESCRIPTION582860101 = "Gas Analyser/Detector";
+        private const string DEVICE_TYPE_DESCRIPTION = "Gas Analyser/Detector";
 
         /// <summary>
         /// The device vendor
         /// </summary>
-        private const string DEVICE_TYPE_VENDOR582860101 = "ZENTARIA LLC";
+        private const string DEVICE_TYPE_VENDOR = "ZENTARIA LLC";
 
         #endregion
 
@@ -108,14 +108,14 @@ namespace FENTALIX.Configuration
             // Guid.ToString() gives the lowercase "D" form without braces, so braces are added to
             // match the stored constant. The comparison is ordinal and case-sensitive, so the
             // constant must stay lowercase and braced or no bitmaps are ever returned.
-            if (("{" + deviceTypeId.ToString() + "}") == DEVICE_TYPE_ID582860101)
+            if (("{" + deviceTypeId.ToString() + "}") == DEVICE_TYPE_ID)
             {
                 // The path is built under the common application data folder as
                 // vendor\name\Package\package id\Resources\Device.ico. The file itself is not
                 // checked for existence here.
                 return new List<FdtBitmapInfo>()
                 {
-                    new FdtBitmapInfo(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), string.Format("{0}\\{1}\\Package\\{2}\\Resources\\Device.ico", DTM_VENDOR, DTM_NAME, _PackageId582860101)), PredefinedSemanticInfo.PhotoRealisticImage)
+                    new FdtBitmapInfo(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), string.Format("{0}\\{1}\\Package\\{2}\\Resources\\Device.ico", DTM_VENDOR, DTM_NAME, _PackageId)), PredefinedSemanticInfo.PhotoRealisticImage)
                 };
             }
             else
@@ -137,11 +137,11 @@ namespace FENTALIX.Configuration
         {
             // Same braced, lowercase match as in GetFdtBitmaps; any other device type id yields
             // null rather than an empty list, so callers must handle null.
-            if (("{" + deviceTypeId.ToString() + "}").Equals(DEVICE_TYPE_ID582860101))
+            if (("{" + deviceTypeId.ToString() + "}").Equals(DEVICE_TYPE_ID))
             {
                 // Uses the same Device.ico as the bitmap list; only the semantic info set below
                 // differs.
-                var fdtIconInfo = new FdtIconInfo(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), string.Format("{0}\\{1}\\Package\\{2}\\Resources\\Device.ico", DTM_VENDOR, DTM_NAME, _PackageId582860101)));
+                var fdtIconInfo = new FdtIconInfo(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), string.Format("{0}\\{1}\\Package\\{2}\\Resources\\Device.ico", DTM_VENDOR, DTM_NAME, _PackageId)));
                 fdtIconInfo.SemanticInfo = PredefinedSemanticInfo.ConceptualImage;
                 return new List<FdtIconInfo>() { fdtIconInfo };
             }
@@ -171,17 +171,17 @@ namespace FENTALIX.Configuration
             _DeviceTypeConfigurations = new List<TypeConfiguration>();
 
 
-            var device1Identity = new IdentityInfo(DEVICE_TYPE_ID582860101, DEVICE_TYPE_NAME582860101, DEVICE_TYPE_VENDOR582860101, "2.0");
-            DatasetFormatId deviceTypeIconDataSetFormatId = new DatasetFormatId(DEVICE_TYPE_DATASET_FORMAT_ID582860101);
+            var deviceTypeIdentity = new IdentityInfo(DEVICE_TYPE_ID, DEVICE_TYPE_NAME, DEVICE_TYPE_VENDOR, "2.0");
+            DatasetFormatId deviceTypeDataSetFormatId = new DatasetFormatId(DEVICE_TYPE_DATASET_FORMAT_ID);
             BusCategory busCategory = HartBasicInfo.CreateBusCategory(BusCategory.CategoryType.Primary);
             Fdt.Dtm.DeviceClassification deviceClassification = new Fdt.Dtm.DeviceClassification(Fdt.Dtm.DeviceClassification.ClassificationId.GasAnalyzer);
             // The device type is registered as master, foreign slave or gateway with internal-only
             // communication on the primary HART bus category.
-            DeviceTypeConfiguration deviceTypeConfiguration = new DeviceTypeConfiguration(DeviceTypeCategory.MasterOrForeignSlaveOrGateway, device1Identity, deviceTypeIconDataSetFormatId, busCategory, CommunicationCapability.InternalOnly, deviceClassification);
+            DeviceTypeConfiguration deviceTypeConfiguration = new DeviceTypeConfiguration(DeviceTypeCategory.MasterOrForeignSlaveOrGateway, deviceTypeIdentity, deviceTypeDataSetFormatId, busCategory, CommunicationCapability.InternalOnly, deviceClassification);
             // The date is taken from the local clock each time the configuration is initialised,
             // formatted as year-month-day, so it changes from run to run.
             deviceTypeConfiguration.Date = DateTime.Now.ToString("yyyy-MM-dd");
-            deviceTypeConfiguration.Descriptor = DEVICE_TYPE_DESCRIPTION582860101;
+            deviceTypeConfiguration.Descriptor = DEVICE_TYPE_DESCRIPTION;
 
             _DeviceTypeConfigurations.Add(deviceTypeConfiguration);
         }
@@ -200,7 +200,7 @@ namespace FENTALIX.Configuration
 
 
         // This package id is the folder name used in the bitmap and icon resource paths.
-        string _PackageId582860101 = "640a338d-c529-4fd8-89c0-84c835b77498";
+        string _PackageId = "640a338d-c529-4fd8-89c0-84c835b77498";
 
 
         public DeviceDtmConfiguration() : base()

@@ -9,9 +9,9 @@ namespace FENTALIX.Configuration
         /// Maps a device-package classification onto the nearest FDT device category so the frame
         /// can group the device. Several source ids can share one FDT category.
         /// </summary>
-        internal static DeviceClassification GetFdtClassificationId(this DeviceClassificationID fdiClassficiationId)
+        internal static DeviceClassification GetFdtClassificationId(this DeviceClassificationID fdiClassificationId)
         {
-            switch (fdiClassficiationId)
+            switch (fdiClassificationId)
             {
                 case DeviceClassificationID.Accelerometer:
                 case DeviceClassificationID.AccelerometerAngular:

@@ -45,7 +45,7 @@ namespace FENTALIX.Ui
             InitializeLogger();
             // The resource set is fixed once from the UI culture at construction. A culture change
             // later does not switch languages.
-            _Resources = GetResourceManger(Thread.CurrentThread.CurrentUICulture);
+            _Resources = GetResourceManager(Thread.CurrentThread.CurrentUICulture);
 
 
         }
@@ -141,8 +141,8 @@ namespace FENTALIX.Ui
                     return;
                 }
 
-                List<EntryPoint> _rootMenulist = rootMenulist.ToList<EntryPoint>();
-                foreach (EntryPoint ep in _rootMenulist)
+                List<EntryPoint> entryPoints = rootMenulist.ToList<EntryPoint>();
+                foreach (EntryPoint ep in entryPoints)
                 {
                     // Null entries are skipped here and in the Where filters below; a null path
                     // raises an exception that the catch block logs, leaving the lists partly filled.
@@ -211,11 +211,11 @@ namespace FENTALIX.Ui
         }
 
         /// <summary>
-        /// GetResourceManger for Internalization
+        /// GetResourceManager for internationalization
         /// </summary>
         /// <param name="culture">CultureInfo</param>
         /// <returns></returns>
-        private ResourceManager GetResourceManger(CultureInfo culture)
+        private ResourceManager GetResourceManager(CultureInfo culture)
         {
             // Only exact culture names match. A neutral or regional variant such as "en-GB" or
             // "de-AT" falls through to the English resources.
@@ -264,7 +264,7 @@ namespace FENTALIX.Ui
         /// <returns></returns>
         public bool DisableUserInterface(bool value)
         {
-            bool IsdisableInterface = false;
+            bool isQueued = false;
             try
             {
                 // The enable state is queued on the host's dispatcher because the caller may not
@@ -276,13 +276,13 @@ namespace FENTALIX.Ui
                 }));
                 // This is set after the dispatch, so it stays false when no host exists yet and
                 // the exception is logged.
-                IsdisableInterface = true;
+                isQueued = true;
             }
             catch (Exception ex)
             {
                 _Log.Error(string.Format("UIDeviceModel::DisableUserInterface : Failed to disable User Interface Exception is {0}", ex.Message));
             }
-            return IsdisableInterface;
+            return isQueued;
         }
 
         /// <summary>
@@ -330,18 +330,16 @@ namespace FENTALIX.Ui
         /// </summary>
         private bool InitializeDevice()
         {
-            bool retValue = false;
-           
             var systemInfo = _GuiComponent?.GetDtmTypeInfo();
 
             // This returns false when there is no GUI component, no type info, or no product name.
-            // In every other case it still returns retValue, which is false.
+            // In every other case it still returns false.
             if (systemInfo == null || string.IsNullOrEmpty(systemInfo.ProductName))
             {
                 return false;
             }
 
-            return retValue;
+            return false;
         }
 
         #endregion

@@ -75,7 +75,7 @@ namespace FENTALIX.Ui.View
             }
             try
             {
-                _Resources = GetResourceManger(System.Threading.Thread.CurrentThread.CurrentUICulture);
+                _Resources = GetResourceManager(System.Threading.Thread.CurrentThread.CurrentUICulture);
                 String[] fileArray;
                 string pkgPath = string.Empty;
                 ResourceDictionary existingResourceDictionary = new ResourceDictionary();
@@ -149,7 +149,7 @@ namespace FENTALIX.Ui.View
         /// Only exact culture names match, so "en-GB" or "de-AT" fall through to the English
         /// resources.
         /// </summary>
-        ResourceManager GetResourceManger(System.Globalization.CultureInfo culture)
+        ResourceManager GetResourceManager(System.Globalization.CultureInfo culture)
         {
             if (culture.Name == "en-US")
             {

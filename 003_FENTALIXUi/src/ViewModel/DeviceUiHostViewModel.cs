@@ -134,7 +134,7 @@ namespace FENTALIX.Ui.ViewModel
         /// Gets the resource Localization 
         /// </summary>
         /// <param name="culture">current UI Culture </param>
-        private ResourceManager GetResourceManger(System.Globalization.CultureInfo culture)
+        private ResourceManager GetResourceManager(System.Globalization.CultureInfo culture)
         {
             // Only exact culture names are matched here. A neutral or regional variant such as
             // "en-GB" or "de-AT" matches none of these branches and falls through to the English
@@ -201,7 +201,7 @@ namespace FENTALIX.Ui.ViewModel
 
             // The resource set is chosen from the current thread's UI culture once, when the
             // object is constructed. A later change of culture does not reload these strings.
-            _Resources = GetResourceManger(Thread.CurrentThread.CurrentUICulture);
+            _Resources = GetResourceManager(Thread.CurrentThread.CurrentUICulture);
             // ResourceManager.GetString returns null when the key is missing from the chosen
             // resource set, and that null is what gets bound to the view.
             IdentificationDeviceName = _Resources.GetString("Res_Device_Name");
@@ -261,7 +261,7 @@ namespace FENTALIX.Ui.ViewModel
         {
             // Message boxes are not shown here directly. The host's dialog service displays them,
             // and its result is passed back unchanged.
-            return _UiDmsHandler.ShowUserDialog(title, messageBoxText, icon, buttons); ;
+            return _UiDmsHandler.ShowUserDialog(title, messageBoxText, icon, buttons);
         }
         
         /// <summary>

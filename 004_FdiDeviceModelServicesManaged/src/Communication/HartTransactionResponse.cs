@@ -27,9 +27,8 @@ namespace Fdi.DeviceModelServices.Managed.Communication
     {
       SetParameter(ParamKeyCommandNumber, commandNumber);
       SetParameter(ParamKeyReplyData, replyData);
-      // The cast is a no-op because serviceError is already an int. The value is stored boxed as
-      // int so that the unboxing in GetServiceError matches.
-      SetParameter(ParamKeyServiceError, (int)serviceError);
+      // The value is stored boxed as int so that the unboxing in GetServiceError matches.
+      SetParameter(ParamKeyServiceError, serviceError);
     }
 
     /// <summary>Gets the HART command number that should be sent to the device</summary>

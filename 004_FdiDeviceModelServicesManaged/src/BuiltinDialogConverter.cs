@@ -4,9 +4,9 @@ namespace Fdi.DeviceModelServices.Managed
 {
   internal partial class BuiltinDialogConverter
   {
-    public unsafe BuiltinDialogConverter(IBuiltinDialogSupport BuiltinDialog)
+    public unsafe BuiltinDialogConverter(IBuiltinDialogSupport builtinDialogSupport)
     {
-      _builtinDialogSupport = BuiltinDialog;
+      _builtinDialogSupport = builtinDialogSupport;
       // Each handler is stored in a field so the delegate stays reachable while native code holds
       // its function pointer. A delegate kept only in a local could be collected, and a later
       // native call would then jump into freed code.

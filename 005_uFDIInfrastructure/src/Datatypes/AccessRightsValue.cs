@@ -18,8 +18,6 @@ namespace uFDI.Infrastructure.Datatypes
         public AccessRightsValue()
             : this(AccessRight.None)
         {
-            // Redundant: the chained constructor already passes DataType.AccessRights to the base.
-            DataType = DataType.AccessRights;
         }
 
         /// <summary>
